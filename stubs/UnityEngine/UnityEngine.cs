@@ -62,7 +62,7 @@ namespace UnityEngine
 
     public enum KeyCode { Escape = 27 }
 
-    public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
+    public enum TouchPhase { Began, Stationary }
 
     public struct Touch
     {
