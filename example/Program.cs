@@ -80,12 +80,15 @@ public class Host
             Screen.width + "x" + Screen.height + (Screen.fullScreen ? " fullscreen" : " windowed"),
             "score " + scoreText.text,
             "bar " + bar.pixelInset.width.ToString("0.0", CultureInfo.InvariantCulture),
-            "bright " + string.Join(",", Enumerable.Range(1, 25).Where(k => buttons[k - 1].color.a == 1)),
+            "bright " + string.Join(",", Bright()),
         };
         shown.AddRange(Application.levelsAsked.Select(k => "load level " + k));
         if (Application.quitAsked) shown.Add("quit");
         return "frame " + frame + ": " + string.Join(", ", shown);
     }
+
+    /// <summary>The buttons shown bright (alpha 1), by number.</summary>
+    public int[] Bright() => Enumerable.Range(1, 25).Where(k => buttons[k - 1].color.a == 1).ToArray();
 
     static void Main()
     {

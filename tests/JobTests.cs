@@ -19,8 +19,6 @@ public class JobTests
     /// <summary>Where button K lies on the screen, as the host lays it out.</summary>
     static string At(int k) => (40 + 60 * ((k - 1) % 5)) + " " + (370 - 60 * ((k - 1) / 5));
 
-    int[] Bright() => Enumerable.Range(1, 25).Where(k => host.buttons[k - 1].color.a == 1).ToArray();
-
     [Fact]
     public void DisplaySetupIs320By480Fullscreen()
     {
@@ -50,7 +48,7 @@ public class JobTests
     public void UnlockedLevelsFollowTheSavedLvl()
     {
         host.Step("lvl 3");
-        Assert.Equal(new[] { 1, 2, 3, 4 }, Bright());
+        Assert.Equal(new[] { 1, 2, 3, 4 }, host.Bright());
         Assert.Equal(0.2f, host.buttons[4].color.a);
     }
 
@@ -74,13 +72,13 @@ public class JobTests
     public void ButtonKIsBrightExactlyWhenLvlIsAtLeastKMinus1()
     {
         host.Step("");
-        Assert.Equal(new[] { 1 }, Bright());
+        Assert.Equal(new[] { 1 }, host.Bright());
         host.Step("lvl 23");
-        Assert.Equal(Enumerable.Range(1, 24), Bright());
+        Assert.Equal(Enumerable.Range(1, 24), host.Bright());
         host.Step("lvl 24");
-        Assert.Equal(Enumerable.Range(1, 25), Bright());
+        Assert.Equal(Enumerable.Range(1, 25), host.Bright());
         host.Step("lvl 99");
-        Assert.Equal(Enumerable.Range(1, 25), Bright());
+        Assert.Equal(Enumerable.Range(1, 25), host.Bright());
     }
 
     [Fact]
