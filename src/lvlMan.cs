@@ -1,10 +1,4 @@
-using System;
 using UnityEngine;
-using Object = UnityEngine.Object;
-using Type = System.Type;
-using Array = System.Array;
-using Enumerable = System.Linq.Enumerable;
-using Path = System.IO.Path;
 
 /// <summary>
 /// Menu script for the 25 level buttons. Each frame it reads the saved progress, starts a level

@@ -1,10 +1,4 @@
-using System;
 using UnityEngine;
-using Object = UnityEngine.Object;
-using Type = System.Type;
-using Array = System.Array;
-using Enumerable = System.Linq.Enumerable;
-using Path = System.IO.Path;
 
 /// <summary>
 /// Shows the saved score on screen.

@@ -1,10 +1,4 @@
-using System;
 using UnityEngine;
-using Object = UnityEngine.Object;
-using Type = System.Type;
-using Array = System.Array;
-using Enumerable = System.Linq.Enumerable;
-using Path = System.IO.Path;
 
 /// <summary>
 /// Countdown bar whose width shrinks every frame and refills while a match is flagged.

@@ -4,9 +4,7 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    public class Object { }
-
-    public class MonoBehaviour : Object { }
+    public class MonoBehaviour { }
 
     public struct Vector2
     {
@@ -27,12 +25,12 @@ namespace UnityEngine
         public Color(float r, float g, float b, float a) { this.r = r; this.g = g; this.b = b; this.a = a; }
     }
 
-    public class GUIText : Object
+    public class GUIText
     {
         public string text { get; set; }
     }
 
-    public class GUITexture : Object
+    public class GUITexture
     {
         /// <summary>The stand-in takes pixelInset, in screen pixels, as the texture's rectangle on screen.</summary>
         public Rect pixelInset { get; set; }
