@@ -14,28 +14,21 @@ public class timer : MonoBehaviour
     /// The bar shrinks by a fixed 0.1 pixels per frame, so its speed depends on the frame rate.
     /// </summary>
     public virtual void Update() {
-        bool u = true;
         // The width can end slightly below zero, for example 0.05 becomes -0.05. The check then
         // stops any further shrinking.
-        if ((par.pixelInset.width > 0))
+        if (par.pixelInset.width > 0)
         {
-            float a = (par.pixelInset.width - 0.1f);
-            Rect i = par.pixelInset;
-            float b;
-            i.width = b = a;
-            Rect ri;
-            par.pixelInset = ri = i;
+            Rect inset = par.pixelInset;
+            inset.width -= 0.1f;
+            par.pixelInset = inset;
         }
         // This runs after the shrink, so the refill wins within the same frame. While matchh stays
         // true, the bar is held at 181.6 every frame.
-        if ((this.matchh == u))
+        if (this.matchh)
         {
-            float e = 181.6f;
-            Rect i = this.par.pixelInset;
-            float f;
-            i.width = f = e;
-            Rect ri;
-            this.par.pixelInset = ri = i;
+            Rect inset = this.par.pixelInset;
+            inset.width = 181.6f;
+            this.par.pixelInset = inset;
         }
     }
     public virtual void Main() {
