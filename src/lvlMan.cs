@@ -55,12 +55,11 @@ public class lvlMan : MonoBehaviour
         // GetInt returns 0 when the key has never been saved. A fresh install then shows only
         // level 1 as available.
         this.lvl = PlayerPrefs.GetInt("lvl");
-        int i = default(int);
         if (Input.touchCount > 0)
         {
             // Every touch is checked, so several fingers touching down in the same frame can each
             // hit a button.
-            for (i = 0; (i < Input.touchCount); i++)
+            for (int i = 0; i < Input.touchCount; i++)
             {
                 Touch t = Input.GetTouch(i);
                 // Only the first frame of a touch counts. A held finger does not trigger a load
